@@ -412,10 +412,11 @@ namespace PMV_Pro
         public void ClearResistanceBarGraph(BARGRAPH_TYPE intBargraph, Graphics g)
         {
             // Erases the indicator, then clears the recorded position so a later erase draws
-            // nothing.
+            // nothing, and the recorded value so the next update draws again.
             DrawIndicator(intBargraph, g, intCurrentIndicatorType[(int)intBargraph],
                           intLastIndicatorXPosition[(int)intBargraph], intBargraphYIndicatorStart[(int)intBargraph], Color.White);
             intLastIndicatorXPosition[(int)intBargraph] = -1;
+            dblLastIndicatorValue[(int)intBargraph] = -1;
             DisplayResistance(intBargraph, g, 0.0, true);
             if (BARGRAPH_TYPE.BULK_RESISTANCE_BARGRAPH == intBargraph)
             {

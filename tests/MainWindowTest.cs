@@ -52,7 +52,7 @@ namespace PMV_Pro.Tests
 
         protected static void Pump()
         {
-            for (int intTurn = 0; intTurn < 10; intTurn++)
+            for (int intTurn = 0; intTurn < 20; intTurn++)
             {
                 Application.DoEvents();
                 Thread.Sleep(30);

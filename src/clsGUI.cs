@@ -206,14 +206,18 @@ namespace PMV_Pro
             {
                 case BARGRAPH_TYPE.SURFACE_RESISTANCE_BARGRAPH:
                     intBarGraphYStart = intBargraphYStart;
-                    Bitmap surfaceImage = new Bitmap(Properties.Resources.Verifier_symbol_24_bit_150_dpi);
-                    g.DrawImage(surfaceImage, intBargraphXStart - surfaceImage.Width - 5, intBarGraphYStart + (BARGRAPH_HEIGHT / 2) - (surfaceImage.Height / 2));
+                    using (Bitmap surfaceResource = Properties.Resources.Verifier_symbol_24_bit_150_dpi, surfaceImage = new Bitmap(surfaceResource))
+                    {
+                        g.DrawImage(surfaceImage, intBargraphXStart - surfaceImage.Width - 5, intBarGraphYStart + (BARGRAPH_HEIGHT / 2) - (surfaceImage.Height / 2));
+                    }
                     parent.UpdateDisplayUnits();
                     break;
                 case BARGRAPH_TYPE.BULK_RESISTANCE_BARGRAPH:
                     intBarGraphYStart = intBargraphYStart + BARGRAPH_VERT_SPACING;
-                    Bitmap bulkImage = new Bitmap(Properties.Resources.Verifier_thrumode_50_pixel);
-                    g.DrawImage(bulkImage, intBargraphXStart - bulkImage.Width - 5, intBarGraphYStart + (BARGRAPH_HEIGHT / 2) - (bulkImage.Height / 2));
+                    using (Bitmap bulkResource = Properties.Resources.Verifier_thrumode_50_pixel, bulkImage = new Bitmap(bulkResource))
+                    {
+                        g.DrawImage(bulkImage, intBargraphXStart - bulkImage.Width - 5, intBarGraphYStart + (BARGRAPH_HEIGHT / 2) - (bulkImage.Height / 2));
+                    }
                     parent.UpdateDisplayUnits();
                     break;
             }
@@ -286,9 +290,10 @@ namespace PMV_Pro
                         drawingPoints[1] = new Point(intXStart - (INDICATOR_WIDTH / 2), intYStart + INDICATOR_HEIGHT);
                         drawingPoints[2] = new Point(intXStart + (INDICATOR_WIDTH / 2), intYStart + INDICATOR_HEIGHT);
 
-                        drawingBrush = new SolidBrush(intColor);
-
-                        g.FillPolygon(drawingBrush, drawingPoints);
+                        using (drawingBrush = new SolidBrush(intColor))
+                        {
+                            g.FillPolygon(drawingBrush, drawingPoints);
+                        }
                         break;
 
                     case BARGRAPH_INDICATORS.LEFT_ARROW:
@@ -296,9 +301,10 @@ namespace PMV_Pro
                         drawingPoints[1] = new Point(intXStart + INDICATOR_WIDTH, intYStart);
                         drawingPoints[2] = new Point(intXStart + INDICATOR_WIDTH, intYStart + INDICATOR_HEIGHT);
 
-                        drawingBrush = new SolidBrush(intColor);
-
-                        g.FillPolygon(drawingBrush, drawingPoints);
+                        using (drawingBrush = new SolidBrush(intColor))
+                        {
+                            g.FillPolygon(drawingBrush, drawingPoints);
+                        }
                         break;
 
                     case BARGRAPH_INDICATORS.RIGHT_ARROW:
@@ -306,9 +312,10 @@ namespace PMV_Pro
                         drawingPoints[1] = new Point(intXStart - INDICATOR_WIDTH, intYStart);
                         drawingPoints[2] = new Point(intXStart - INDICATOR_WIDTH, intYStart + INDICATOR_HEIGHT);
 
-                        drawingBrush = new SolidBrush(intColor);
-
-                        g.FillPolygon(drawingBrush, drawingPoints);
+                        using (drawingBrush = new SolidBrush(intColor))
+                        {
+                            g.FillPolygon(drawingBrush, drawingPoints);
+                        }
                         break;
                 }
             }
@@ -382,7 +389,9 @@ namespace PMV_Pro
                 // With thresholds 10 and 20, a reading of 15 gives 80*5/10 + 0.5 = 40.5, which
                 // truncates to pixel 40.
                 dblPossibleResistance = ((double)BARGRAPH_GREEN_LENGTH * (dblResistance - barGraphValues.dblResGreenLeft) / (barGraphValues.dblResGreenRight - barGraphValues.dblResGreenLeft)) + 0.5;
-                intXStart = (int)dblPossibleResistance;
+                // Held just past the bar's ends first, since a value beyond int's range does not
+                // cast to a usable pixel.
+                intXStart = (int)System.Math.Max(BARGRAPH_RED_PIXEL_LEFT - 1, System.Math.Min(BARGRAPH_RED_PIXEL_RIGHT + 1, dblPossibleResistance));
                 // Off-scale readings are pinned to the bar's end and shown as side arrows instead
                 // of an up arrow.
                 if (intXStart < BARGRAPH_RED_PIXEL_LEFT)

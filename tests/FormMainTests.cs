@@ -74,6 +74,10 @@ namespace PMV_Pro.Tests
             AssertPixel(Color.Blue, 235, 216);
             AssertPixel(Color.White, 400, 215);
             AssertPixel(Color.Blue, 565, 351);
+
+            Send("1e12 50 0");
+            AssertPixel(Color.Blue, 565, 216);
+            AssertPixel(Color.White, 235, 216);
         }
 
         [Fact]

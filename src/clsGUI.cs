@@ -95,11 +95,11 @@ namespace PMV_Pro
 
             // The green band's 80 pixels are the unit scale. With thresholds 5, 10, 20, 30 this
             // gives -80*5/10 - 0.5 = -40.5, which truncates to -40.
-            intYellowPixelLeft = (int)(((double)(-BARGRAPH_GREEN_LENGTH)) * (barGraphValues.dblResGreenLeft - barGraphValues.dblResYellowLeft) / (barGraphValues.dblResGreenRight - barGraphValues.dblResGreenLeft) - 0.5);
+            intYellowPixelLeft = (int)(-BARGRAPH_GREEN_LENGTH * (barGraphValues.dblResGreenLeft - barGraphValues.dblResYellowLeft) / (barGraphValues.dblResGreenRight - barGraphValues.dblResGreenLeft) - 0.5);
             // For the same thresholds: 80*10/10 + 0.5 = 80.5, truncated to 80, plus 80 gives 160.
             // The red widths stay non-negative only while this is at most 215 and the left edge is
             // at least -135.
-            intYellowPixelRight = (int)(((double)BARGRAPH_GREEN_LENGTH) * (barGraphValues.dblResYellowRight - barGraphValues.dblResGreenRight) / (barGraphValues.dblResGreenRight - barGraphValues.dblResGreenLeft) + 0.5) + BARGRAPH_GREEN_PIXEL_RIGHT;
+            intYellowPixelRight = (int)(BARGRAPH_GREEN_LENGTH * (barGraphValues.dblResYellowRight - barGraphValues.dblResGreenRight) / (barGraphValues.dblResGreenRight - barGraphValues.dblResGreenLeft) + 0.5) + BARGRAPH_GREEN_PIXEL_RIGHT;
         }
         
         private void DisplayResistance(BARGRAPH_TYPE intBargraph, Graphics g, double dblResistance, bool blnClear)
@@ -362,7 +362,7 @@ namespace PMV_Pro
             {
                 // Status bit 0x80 controls the difference warning, which belongs to the bulk graph
                 // only.
-                if ((parent.intCurrentSystemStatusFlags & (0x80)) != 0)
+                if ((parent.intCurrentSystemStatusFlags & 0x80) != 0)
                 {
                     parent.lblBarDifferenceWarning.Visible = true;
                 }
@@ -387,7 +387,7 @@ namespace PMV_Pro
                               intLastIndicatorXPosition[(int)intBargraph], intBargraphYIndicatorStart[(int)intBargraph], Color.White);
                 // With thresholds 10 and 20, a reading of 15 gives 80*5/10 + 0.5 = 40.5, which
                 // truncates to pixel 40.
-                dblPossibleResistance = ((double)BARGRAPH_GREEN_LENGTH * (dblResistance - barGraphValues.dblResGreenLeft) / (barGraphValues.dblResGreenRight - barGraphValues.dblResGreenLeft)) + 0.5;
+                dblPossibleResistance = (BARGRAPH_GREEN_LENGTH * (dblResistance - barGraphValues.dblResGreenLeft) / (barGraphValues.dblResGreenRight - barGraphValues.dblResGreenLeft)) + 0.5;
                 // Held just past the bar's ends first, since a value beyond int's range does not
                 // cast to a usable pixel.
                 intXStart = (int)System.Math.Max(BARGRAPH_RED_PIXEL_LEFT - 1, System.Math.Min(BARGRAPH_RED_PIXEL_RIGHT + 1, dblPossibleResistance));

@@ -63,7 +63,7 @@ namespace PMV_Pro
         /// <summary>
         /// Shifts a green-relative pixel (-135 at the bar's left end) onto the bar's own origin.
         /// </summary>
-        private const int BARGRAPH_X_OFFSET = 135;
+        private const int BARGRAPH_X_OFFSET = -BARGRAPH_RED_PIXEL_LEFT;
         public int intBargraphXStart;
         public int intBargraphYStart;
         private BARGRAPH_VALUES barGraphValues;
@@ -241,7 +241,7 @@ namespace PMV_Pro
             }
             intXStart += intLocalLength;
 
-            intLocalLength = 0 - intYellowPixelLeft;
+            intLocalLength = BARGRAPH_GREEN_PIXEL_LEFT - intYellowPixelLeft;
             using (drawingBrush = new SolidBrush(Color.Yellow))
             {
                 g.FillRectangle(drawingBrush, intXStart, intYStart, intLocalLength, BARGRAPH_HEIGHT);

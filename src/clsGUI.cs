@@ -269,7 +269,7 @@ namespace PMV_Pro
             }
         }
 
-        private void DrawIndicator(BARGRAPH_TYPE intBarGraph, Graphics g, BARGRAPH_INDICATORS intIndicator, int intXStart, int intYStart, Color intColor)
+        private void DrawIndicator(BARGRAPH_TYPE intBarGraph, Graphics g, BARGRAPH_INDICATORS intIndicator, int intXStart, int intYStart, Color indicatorColor)
         {
             Point[] drawingPoints = new Point[3];
             SolidBrush drawingBrush;
@@ -289,7 +289,7 @@ namespace PMV_Pro
                         drawingPoints[1] = new Point(intXStart - (INDICATOR_WIDTH / 2), intYStart + INDICATOR_HEIGHT);
                         drawingPoints[2] = new Point(intXStart + (INDICATOR_WIDTH / 2), intYStart + INDICATOR_HEIGHT);
 
-                        using (drawingBrush = new SolidBrush(intColor))
+                        using (drawingBrush = new SolidBrush(indicatorColor))
                         {
                             g.FillPolygon(drawingBrush, drawingPoints);
                         }
@@ -300,7 +300,7 @@ namespace PMV_Pro
                         drawingPoints[1] = new Point(intXStart + INDICATOR_WIDTH, intYStart);
                         drawingPoints[2] = new Point(intXStart + INDICATOR_WIDTH, intYStart + INDICATOR_HEIGHT);
 
-                        using (drawingBrush = new SolidBrush(intColor))
+                        using (drawingBrush = new SolidBrush(indicatorColor))
                         {
                             g.FillPolygon(drawingBrush, drawingPoints);
                         }
@@ -311,7 +311,7 @@ namespace PMV_Pro
                         drawingPoints[1] = new Point(intXStart - INDICATOR_WIDTH, intYStart);
                         drawingPoints[2] = new Point(intXStart - INDICATOR_WIDTH, intYStart + INDICATOR_HEIGHT);
 
-                        using (drawingBrush = new SolidBrush(intColor))
+                        using (drawingBrush = new SolidBrush(indicatorColor))
                         {
                             g.FillPolygon(drawingBrush, drawingPoints);
                         }
@@ -353,8 +353,8 @@ namespace PMV_Pro
             int intXStart;
             bool boolRedrawIndicator = false;
             double dblResistance;
-            double dblPossibleResistance;
-            Color intIndicatorColor;
+            double dblIndicatorPixel;
+            Color indicatorColor;
 
             dblResistance = parent.GetResistanceValue(intBargraph);
 
@@ -387,32 +387,32 @@ namespace PMV_Pro
                               intLastIndicatorXPosition[(int)intBargraph], intBargraphYIndicatorStart[(int)intBargraph], Color.White);
                 // With thresholds 10 and 20, a reading of 15 gives 80*5/10 + 0.5 = 40.5, which
                 // truncates to pixel 40.
-                dblPossibleResistance = (BARGRAPH_GREEN_LENGTH * (dblResistance - barGraphValues.dblResGreenLeft) / (barGraphValues.dblResGreenRight - barGraphValues.dblResGreenLeft)) + 0.5;
+                dblIndicatorPixel = (BARGRAPH_GREEN_LENGTH * (dblResistance - barGraphValues.dblResGreenLeft) / (barGraphValues.dblResGreenRight - barGraphValues.dblResGreenLeft)) + 0.5;
                 // Held just past the bar's ends first, since a value beyond int's range does not
                 // cast to a usable pixel.
-                intXStart = (int)System.Math.Max(BARGRAPH_RED_PIXEL_LEFT - 1, System.Math.Min(BARGRAPH_RED_PIXEL_RIGHT + 1, dblPossibleResistance));
+                intXStart = (int)System.Math.Max(BARGRAPH_RED_PIXEL_LEFT - 1, System.Math.Min(BARGRAPH_RED_PIXEL_RIGHT + 1, dblIndicatorPixel));
                 // Off-scale readings are pinned to the bar's end and shown as side arrows instead
                 // of an up arrow.
                 if (intXStart < BARGRAPH_RED_PIXEL_LEFT)
                 {
                     intCurrentIndicatorType[(int)intBargraph] = BARGRAPH_INDICATORS.LEFT_ARROW;
-                    intIndicatorColor = GetIndicatorColor(intBargraph);
+                    indicatorColor = GetIndicatorColor(intBargraph);
                     intXStart = BARGRAPH_RED_PIXEL_LEFT;
                 }
                 else if (intXStart > BARGRAPH_RED_PIXEL_RIGHT)
                 {
                     intCurrentIndicatorType[(int)intBargraph] = BARGRAPH_INDICATORS.RIGHT_ARROW;
-                    intIndicatorColor = GetIndicatorColor(intBargraph);
+                    indicatorColor = GetIndicatorColor(intBargraph);
                     intXStart = BARGRAPH_RED_PIXEL_RIGHT;
                 }
                 else
                 {
                     intCurrentIndicatorType[(int)intBargraph] = BARGRAPH_INDICATORS.UP_ARROW;
-                    intIndicatorColor = GetIndicatorColor(intBargraph);
+                    indicatorColor = GetIndicatorColor(intBargraph);
                 }
                 intXStart += intBargraphXStart + BARGRAPH_X_OFFSET;
                 DrawIndicator(intBargraph, g, intCurrentIndicatorType[(int)intBargraph],
-                              intXStart, intBargraphYIndicatorStart[(int)intBargraph], intIndicatorColor);
+                              intXStart, intBargraphYIndicatorStart[(int)intBargraph], indicatorColor);
                 intLastIndicatorXPosition[(int)intBargraph] = intXStart;
             }
         }

@@ -205,7 +205,7 @@ namespace PMV_Pro
             {
                 case BARGRAPH_TYPE.SURFACE_RESISTANCE_BARGRAPH:
                     intBarGraphYStart = intBargraphYStart;
-                    using (Bitmap surfaceResource = Properties.Resources.Verifier_symbol_24_bit_150_dpi, surfaceImage = new Bitmap(surfaceResource))
+                    using (Bitmap surfaceImage = Properties.Resources.Verifier_symbol_24_bit_150_dpi)
                     {
                         g.DrawImage(surfaceImage, intBargraphXStart - surfaceImage.Width - 5, intBarGraphYStart + (BARGRAPH_HEIGHT / 2) - (surfaceImage.Height / 2));
                     }
@@ -213,7 +213,7 @@ namespace PMV_Pro
                     break;
                 case BARGRAPH_TYPE.BULK_RESISTANCE_BARGRAPH:
                     intBarGraphYStart = intBargraphYStart + BARGRAPH_VERT_SPACING;
-                    using (Bitmap bulkResource = Properties.Resources.Verifier_thrumode_50_pixel, bulkImage = new Bitmap(bulkResource))
+                    using (Bitmap bulkImage = Properties.Resources.Verifier_thrumode_50_pixel)
                     {
                         g.DrawImage(bulkImage, intBargraphXStart - bulkImage.Width - 5, intBarGraphYStart + (BARGRAPH_HEIGHT / 2) - (bulkImage.Height / 2));
                     }
